@@ -115,7 +115,7 @@ namespace FENRARIA
             // those handlers compare against.
             button_AutoStart.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
             button_Gate.Text = rm.GetString("String32", System.Threading.Thread.CurrentThread.CurrentUICulture);
-            button_PluseTrack.Text = rm.GetString("String32", System.Threading.Thread.CurrentThread.CurrentUICulture);
+            button_PluseTrack.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
             button_PluseKill_FPK.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
             button_Alignment_Mode.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
             button_Light_Leak.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
