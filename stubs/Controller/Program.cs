@@ -7,6 +7,7 @@
 // --key-open, --shutter-interlock-open, --ldd-interlock-open: that status bit reads open, and
 //   switching the shutter or the diode on is then refused;
 // --faults=B7,B9,B10,B11: the hex fault bytes 7, 9, 10 and 11 of the binary fault read.
+// After a reset it restarts: for three seconds it answers nothing, and the diode and shutter are off.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -18,6 +19,7 @@ class Controller
 {
     const double TempRate = 200;    // hundredths of a degree a second
     const double CurrentRate = 1000; // hundredths of an ampere a second
+    const double RestartSeconds = 3;
 
     readonly string mode;
     readonly bool keyOpen, shutterLockOpen, lddLockOpen;
@@ -30,7 +32,7 @@ class Controller
     double cur;
     bool ldd, shutter;
     readonly Stopwatch clock = Stopwatch.StartNew();
-    double lastSeconds;
+    double lastSeconds, silentUntil;
 
     Controller(string[] args)
     {
@@ -82,6 +84,8 @@ class Controller
         int n;
         while ((n = input.Read(chunk, 0, chunk.Length)) > 0)
         {
+            if (clock.Elapsed.TotalSeconds < silentUntil)
+                continue;
             buf.AddRange(chunk.Take(n));
             byte[] reply;
             while ((reply = mode == "dx" ? NextText(buf) : NextBinary(buf)) != null)
@@ -105,6 +109,12 @@ class Controller
     static double Approach(double value, double target, double step)
     {
         return value < target ? Math.Min(target, value + step) : Math.Max(target, value - step);
+    }
+
+    void Reset()
+    {
+        ldd = shutter = false;
+        silentUntil = clock.Elapsed.TotalSeconds + RestartSeconds;
     }
 
     bool Refused(bool switchOn)
@@ -204,7 +214,7 @@ class Controller
         switch (cmd)
         {
             case 0x04: if (Refused(value == 1)) return false; shutter = value == 1; break;
-            case 0x07: ldd = shutter = false; break;
+            case 0x07: Reset(); break;
             case 0x10: if (Refused(value == 1)) return false; ldd = value == 1; break;
             case 0x11: setCur = value; break;
             case 0x14: maxCur = value; break;
@@ -324,7 +334,7 @@ class Controller
                     Put(p, (long)Math.Round(temp[2]), 2);
                     if (v2) Put(p, (long)Math.Round(temp[3]), 2);
                     Put(p, Power(), 4);
-                    if (v2) p.Add(45); // humidity in percent
+                    if (v2) { p.Add(45); p.Add(0); } // humidity in percent
                 });
             case "V1": // device info
                 return Encoding.ASCII.GetBytes("%B:LASER-STUB%C:SN0001%D:2024101712");
@@ -340,7 +350,7 @@ class Controller
         int value = Value(f, 4, len);
         switch (key)
         {
-            case "A1": ldd = shutter = false; break; // reset
+            case "A1": Reset(); break;
             case "A2": if (Refused(value == 1)) return false; shutter = value == 1; break;
             case "A3": if (Refused(value == 1)) return false; ldd = value == 1; break;
             case "A4": setCur = value; break;
