@@ -24,14 +24,22 @@ namespace LaserTests
             return form;
         }
 
-        string Text(DXForm form, string control)
+        static string Text(DXForm form, string control)
         {
             return Get<Control>(form, control).Text;
         }
 
-        decimal Value(DXForm form, string control)
+        static decimal Value(DXForm form, string control)
         {
             return Get<NumericUpDown>(form, control).Value;
+        }
+
+        /// <summary>Blanks a control without sending, and returns the value that the form's read then gives.</summary>
+        static decimal ReadBack(DXForm form, string control, DXForm.Command command)
+        {
+            Quiet(form, () => Get<NumericUpDown>(form, control).Value = 0);
+            Assert.True(form.DX_Read((int)command));
+            return Value(form, control);
         }
 
         [Fact]
@@ -123,9 +131,7 @@ namespace LaserTests
         {
             var form = Open();
             Change(form, "numericUpDown_set_current", 5.5m);
-            Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_set_current").Value = 0);
-            Assert.True(form.DX_Read((int)DXForm.Command.Set_Current));
-            Assert.Equal(5.5m, Value(form, "numericUpDown_set_current"));
+            Assert.Equal(5.5m, ReadBack(form, "numericUpDown_set_current", DXForm.Command.Set_Current));
         }
 
         [Fact]
@@ -142,9 +148,7 @@ namespace LaserTests
             Assert.Equal("INT", Text(form, "button_PRF"));
 
             Change(form, "numericUpDown_PRF", 20000);
-            Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_PRF").Value = 0);
-            form.DX_Read((int)DXForm.Command.Pulse_Repetition_Frequency);
-            Assert.Equal(20000m, Value(form, "numericUpDown_PRF"));
+            Assert.Equal(20000m, ReadBack(form, "numericUpDown_PRF", DXForm.Command.Pulse_Repetition_Frequency));
         }
 
         [Fact]
@@ -160,9 +164,7 @@ namespace LaserTests
             Assert.True(Get<NumericUpDown>(form, "numericUpDown_PEC").Enabled);
 
             Change(form, "numericUpDown_PEC", 62.5m);
-            Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_PEC").Value = 0);
-            form.DX_Read((int)DXForm.Command.PEC_Level);
-            Assert.Equal(62.5m, Value(form, "numericUpDown_PEC"));
+            Assert.Equal(62.5m, ReadBack(form, "numericUpDown_PEC", DXForm.Command.PEC_Level));
         }
 
         [Fact]

@@ -58,6 +58,22 @@ namespace LaserTests
             return Get<Control>(form, control).Visible;
         }
 
+        /// <summary>Blanks a control without sending, and returns the value that the form's read of the group then gives.</summary>
+        static decimal ReadBack(SOLMEREXForm form, string control, int group)
+        {
+            Quiet(form, () => Get<NumericUpDown>(form, control).Value = 0);
+            Assert.True(form.SOLMEREX_Read(0x47, group));
+            return Value(form, control);
+        }
+
+        /// <summary>Types a PRF in kHz and presses Enter; returns the PRF that the device then holds.</summary>
+        decimal SendPrf(SOLMEREXForm form, decimal kHz)
+        {
+            Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_PRF").Value = kHz);
+            Enter(form, "numericUpDown_PRF_KeyDown");
+            return ReadBack(form, "numericUpDown_PRF", 0x42);
+        }
+
         /// <summary>Clicks a toggle, blanks its caption, and returns the caption that the form's read then gives.</summary>
         string ToggleAndReadBack(SOLMEREXForm form, string button, string handler, int group)
         {
@@ -188,10 +204,8 @@ namespace LaserTests
             Change(form, "numericUpDown_C1", 27.5m);
             Change(form, "numericUpDown_C2", 31.25m);
             Assert.Equal("设置成功", Text(form, "richTextBox_state"));
-            Quiet(form, () => { Get<NumericUpDown>(form, "numericUpDown_C1").Value = 0; Get<NumericUpDown>(form, "numericUpDown_C2").Value = 0; });
-            Assert.True(form.SOLMEREX_Read(0x47, 0x44));
-            Assert.Equal(27.5m, Value(form, "numericUpDown_C1"));
-            Assert.Equal(31.25m, Value(form, "numericUpDown_C2"));
+            Assert.Equal(27.5m, ReadBack(form, "numericUpDown_C1", 0x44));
+            Assert.Equal(31.25m, ReadBack(form, "numericUpDown_C2", 0x44));
             Assert.Empty(Boxes);
         }
 
@@ -200,17 +214,13 @@ namespace LaserTests
         {
             var form = Open("v1");
             Change(form, "numericUpDown_Set_Current", 5.5m);
-            Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_Set_Current").Value = 0);
-            form.SOLMEREX_Read(0x47, 0x41);
-            Assert.Equal(5.5m, Value(form, "numericUpDown_Set_Current"));
+            Assert.Equal(5.5m, ReadBack(form, "numericUpDown_Set_Current", 0x41));
 
             Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_Set_Current").Value = 6.25m);
             Enter(form, "numericUpDown_set_current_KeyDown");
+            Assert.Equal(6.25m, ReadBack(form, "numericUpDown_Set_Current", 0x41));
             Change(form, "numericUpDown_Max_Current", 12m);
-            Quiet(form, () => { Get<NumericUpDown>(form, "numericUpDown_Set_Current").Value = 0; Get<NumericUpDown>(form, "numericUpDown_Max_Current").Value = 0; });
-            form.SOLMEREX_Read(0x47, 0x41);
-            Assert.Equal(6.25m, Value(form, "numericUpDown_Set_Current"));
-            Assert.Equal(12m, Value(form, "numericUpDown_Max_Current"));
+            Assert.Equal(12m, ReadBack(form, "numericUpDown_Max_Current", 0x41));
             Assert.Empty(Boxes);
         }
 
@@ -218,11 +228,7 @@ namespace LaserTests
         public void F7_PrfIsSentOnEnterAndReadBack()
         {
             var form = Open("v2");
-            Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_PRF").Value = 60);
-            Enter(form, "numericUpDown_PRF_KeyDown");
-            Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_PRF").Value = 0);
-            form.SOLMEREX_Read(0x47, 0x42);
-            Assert.Equal(60m, Value(form, "numericUpDown_PRF"));
+            Assert.Equal(60m, SendPrf(form, 60));
             Assert.Empty(Boxes);
         }
 
@@ -381,10 +387,8 @@ namespace LaserTests
             Assert.Equal("开", ToggleAndReadBack(form, "button_power_switch", "button_power_switch_Click", 0x4B));
             Change(form, "numericUpDown_power_zero", 200);
             Change(form, "numericUpDown_power_cal", 2.5m);
-            Quiet(form, () => { Get<NumericUpDown>(form, "numericUpDown_power_zero").Value = 0; Get<NumericUpDown>(form, "numericUpDown_power_cal").Value = 0; });
-            Assert.True(form.SOLMEREX_Read(0x47, 0x4B));
-            Assert.Equal(200m, Value(form, "numericUpDown_power_zero"));
-            Assert.Equal(2.5m, Value(form, "numericUpDown_power_cal"));
+            Assert.Equal(200m, ReadBack(form, "numericUpDown_power_zero", 0x4B));
+            Assert.Equal(2.5m, ReadBack(form, "numericUpDown_power_cal", 0x4B));
             Assert.Empty(Boxes);
         }
 
@@ -466,25 +470,15 @@ namespace LaserTests
             Enter(form, "numericUpDown_set_current_KeyDown");
             Assert.Equal(2, Boxes.Count);
             Assert.All(Boxes, b => Assert.StartsWith("设置电流应小于限制电流10", b));
-            form.SOLMEREX_Read(0x47, 0x41);
-            Assert.Equal(0m, Value(form, "numericUpDown_Set_Current"));
+            Assert.Equal(0m, ReadBack(form, "numericUpDown_Set_Current", 0x41));
         }
 
         [Fact]
         public void PrfOutsideTheLimitsIsRefusedOnVersion2Only()
         {
-            var form = Open("v2");
-            Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_PRF").Value = 150);
-            Enter(form, "numericUpDown_PRF_KeyDown");
+            Assert.Equal(40m, SendPrf(Open("v2"), 150));
             Assert.Equal(new[] { "20kHz≤重复频率≤100kHz" }, Boxes);
-            Assert.Equal(40m, Value(form, "numericUpDown_PRF"));
-
-            form = Open("v1");
-            Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_PRF").Value = 150);
-            Enter(form, "numericUpDown_PRF_KeyDown");
-            Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_PRF").Value = 0);
-            form.SOLMEREX_Read(0x47, 0x42);
-            Assert.Equal(150m, Value(form, "numericUpDown_PRF"));
+            Assert.Equal(150m, SendPrf(Open("v1"), 150));
             Assert.Single(Boxes);
         }
 
