@@ -73,7 +73,9 @@ class Controller
             Console.Error.WriteLine("usage: Controller.exe dx|v1|v2 [--key-open] [--shutter-interlock-open] [--ldd-interlock-open] [--faults=B7,B9,B10,B11]");
             return 2;
         }
-        new Controller(args).Run(Console.OpenStandardInput(), Console.OpenStandardOutput());
+        var controller = new Controller(args);
+        Console.Error.WriteLine("controller stand-in ready: " + args[0]);
+        controller.Run(Console.OpenStandardInput(), Console.OpenStandardOutput());
         return 0;
     }
 

@@ -27,14 +27,16 @@ namespace LaserTests
         {
             Port = "/dev/ttyUSB" + Interlocked.Increment(ref next);
             string script = Path.Combine(Root, "stubs", "controller.sh");
-            process = Process.Start(new ProcessStartInfo("bash", script + " " + mode + " " + Port + " " + string.Join(" ", options)) { UseShellExecute = false });
-            var watch = Stopwatch.StartNew();
-            while (!File.Exists(Port))
+            process = Process.Start(new ProcessStartInfo("bash", script + " " + mode + " " + Port + " " + string.Join(" ", options))
             {
-                Assert.True(watch.Elapsed.TotalSeconds < 120 && !process.HasExited, "stand-in did not start");
-                Thread.Sleep(100);
+                UseShellExecute = false,
+                RedirectStandardError = true,
+            });
+            string line;
+            while ((line = process.StandardError.ReadLine()) != null && !line.StartsWith("controller stand-in ready"))
+            {
             }
-            Thread.Sleep(300);
+            Assert.True(line != null && File.Exists(Port), "stand-in did not start");
         }
 
         public static string Root

@@ -332,16 +332,18 @@ namespace LaserTests
             Assert.Equal("开", Text(form, "button_AutoStart"));
             Assert.Equal("设置成功", Text(form, "richTextBox_state"));
 
-            foreach (string channel in new[] { "C1", "C2", "LD", "LD2" })
+            var enabled = new[] { ("C1", false), ("C2", true), ("LD", false), ("LD2", true) };
+            foreach (var (channel, on) in enabled)
             {
-                Get<CheckBox>(form, "checkBox_" + channel).Checked = false;
+                Get<CheckBox>(form, "checkBox_" + channel).Checked = on;
                 Call(form, "checkBox_" + channel + "_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Get<CheckBox>(form, "checkBox_" + channel).Checked = !on;
             }
             Assert.True(form.SOLMEREX_Read(0x47, 0x44));
-            foreach (string channel in new[] { "C1", "C2", "LD", "LD2" })
+            foreach (var (channel, on) in enabled)
             {
-                Assert.False(Get<CheckBox>(form, "checkBox_" + channel).Checked);
-                Assert.False(Visible(form, "label_title_" + channel));
+                Assert.Equal(on, Get<CheckBox>(form, "checkBox_" + channel).Checked);
+                Assert.Equal(on, Visible(form, "label_title_" + channel));
             }
             Assert.Empty(Boxes);
         }
