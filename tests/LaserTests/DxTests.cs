@@ -42,6 +42,15 @@ namespace LaserTests
             return Value(form, control);
         }
 
+        /// <summary>Clicks a toggle, blanks its caption, and returns the caption that the form's read then gives.</summary>
+        string ToggleAndReadBack(DXForm form, string button, string handler, DXForm.Command command)
+        {
+            Click(form, handler);
+            Get<Button>(form, button).Text = "?";
+            Assert.True(form.DX_Read((int)command));
+            return Text(form, button);
+        }
+
         [Fact]
         public void D1_StartFillsThePortList()
         {
@@ -138,12 +147,8 @@ namespace LaserTests
         public void D7_PrfSourceAndValue()
         {
             var form = Open();
-            Click(form, "button_PRF_Click");
-            Assert.Equal("EXT", Text(form, "button_PRF"));
+            Assert.Equal("EXT", ToggleAndReadBack(form, "button_PRF", "button_PRF_Click", DXForm.Command.PRF_Source));
             Assert.False(Get<NumericUpDown>(form, "numericUpDown_PRF").Enabled);
-            Get<Button>(form, "button_PRF").Text = "?";
-            form.DX_Read((int)DXForm.Command.PRF_Source);
-            Assert.Equal("EXT", Text(form, "button_PRF"));
             Click(form, "button_PRF_Click");
             Assert.Equal("INT", Text(form, "button_PRF"));
 
@@ -171,27 +176,17 @@ namespace LaserTests
         public void D9_GateSource()
         {
             var form = Open();
-            Click(form, "button_Gate_Click");
-            Get<Button>(form, "button_Gate").Text = "?";
-            form.DX_Read((int)DXForm.Command.Gate_Source);
-            Assert.Equal("EXT", Text(form, "button_Gate"));
-            Click(form, "button_Gate_Click");
-            form.DX_Read((int)DXForm.Command.Gate_Source);
-            Assert.Equal("INT", Text(form, "button_Gate"));
+            Assert.Equal("EXT", ToggleAndReadBack(form, "button_Gate", "button_Gate_Click", DXForm.Command.Gate_Source));
+            Get<Button>(form, "button_Gate").Text = "EXT";
+            Assert.Equal("INT", ToggleAndReadBack(form, "button_Gate", "button_Gate_Click", DXForm.Command.Gate_Source));
         }
 
         [Fact]
         public void D10_FirstPulseKillAndPulseTrack()
         {
             var form = Open();
-            Click(form, "button_PluseKill_FPK_Click");
-            Click(form, "button_PluseTrack_Click");
-            Get<Button>(form, "button_PluseKill_FPK").Text = "?";
-            Get<Button>(form, "button_PluseTrack").Text = "?";
-            form.DX_Read((int)DXForm.Command.FPK_Enable);
-            form.DX_Read((int)DXForm.Command.Pluse_Track);
-            Assert.Equal("ON", Text(form, "button_PluseKill_FPK"));
-            Assert.Equal("OFF", Text(form, "button_PluseTrack"));
+            Assert.Equal("ON", ToggleAndReadBack(form, "button_PluseKill_FPK", "button_PluseKill_FPK_Click", DXForm.Command.FPK_Enable));
+            Assert.Equal("OFF", ToggleAndReadBack(form, "button_PluseTrack", "button_PluseTrack_Click", DXForm.Command.Pluse_Track));
         }
 
         [Fact]
