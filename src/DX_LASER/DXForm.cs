@@ -893,6 +893,7 @@ namespace DX_LASER
                     DX_Read((int)Command.Pulse_Repetition_Frequency);//读取PRF值
                     DX_Read((int)Command.PEC_Source);//读取PEC模式,使能按钮
                     DX_Read((int)Command.PEC_Level);//读取PEC值
+                    DX_Read((int)Command.Max_Current);//读取最大电流
                     DX_Read((int)Command.Gate_Source);//读取门信号模式
                     Thread.Sleep(10);
                     DX_Read((int)Command.Pluse_Track);

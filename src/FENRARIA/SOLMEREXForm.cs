@@ -2917,8 +2917,22 @@ namespace FENRARIA
 
         private void button_Q_Switch_Button_Click(object sender, EventArgs e)
         {
+            if (button_Q_Switch_Button.Text == rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture))
+            {
+                if (!SOLMEREX_Set(0x70, OFF))
+                    return;
 
+                button_Q_Switch_Button.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
+                button_Q_Switch_Button.BackColor = System.Drawing.Color.Gainsboro;
+            }
+            else
+            {
+                if (!SOLMEREX_Set(0x70, ON))
+                    return;
 
+                button_Q_Switch_Button.Text = rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture);
+                button_Q_Switch_Button.BackColor = System.Drawing.Color.LightGreen;
+            }
         }
 
         private void button_Q_Switch_Keep_Click(object sender, EventArgs e)

@@ -86,6 +86,7 @@ namespace LaserTests
             Assert.Equal(10000m, Value(form, "numericUpDown_PRF"));
             Assert.Equal("INT", Text(form, "button_PEC"));
             Assert.Equal(100.0m, Value(form, "numericUpDown_PEC"));
+            Assert.Equal("11.70", Text(form, "label_max_current"));
             Assert.Equal("INT", Text(form, "button_Gate"));
             Assert.Equal("ON", Text(form, "button_PluseTrack"));
             Assert.Equal("OFF", Text(form, "button_PluseKill_FPK"));

@@ -416,7 +416,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F17_QSwitchAndQSwitchKeep()
+        public void F17_QSwitchQSwitchKeepAndQSwitchButton()
         {
             var form = Open("v2");
             Assert.Equal("开", ToggleAndReadBack(form, "button_Q_Switch", "button_Q_Switch_Click", 0x4C));
@@ -425,6 +425,11 @@ namespace LaserTests
             Assert.Equal("设置成功", Text(form, "richTextBox_state"));
             Click(form, "button_Q_Switch_Keep_Click");
             Assert.Equal("关", Text(form, "button_Q_Switch_Keep"));
+            Click(form, "button_Q_Switch_Button_Click");
+            Assert.Equal("开", Text(form, "button_Q_Switch_Button"));
+            Assert.Equal("设置成功", Text(form, "richTextBox_state"));
+            Click(form, "button_Q_Switch_Button_Click");
+            Assert.Equal("关", Text(form, "button_Q_Switch_Button"));
             Assert.Empty(Boxes);
         }
 
