@@ -150,8 +150,8 @@ namespace DX_LASER
         public DXForm()
         {
             InitializeComponent();
-            // Turned off because LDD_Down_Wait reads the port and writes label text from a worker
-            // thread.
+            // Turned off for the worker thread of LDD_Down_Wait, which reads the port through
+            // DX_ReadLDD.
             Control.CheckForIllegalCrossThreadCalls = false;
             try
             {
@@ -204,7 +204,9 @@ namespace DX_LASER
             }
             catch (System.Exception exc)
             {
-                temp = 0;
+                // A reply that is cut short or malformed is a failed read for the caller's catch,
+                // not a value of 0.
+                throw;
             }
             return temp;
         }
@@ -377,6 +379,8 @@ namespace DX_LASER
                     {
                             button_PRF.Text = revdString.Substring(9, 1) == "1" ? "EXT" : "INT";
                             button_PRF.BackColor = revdString.Substring(9, 1) == "1" ? System.Drawing.Color.Plum : System.Drawing.Color.LightSkyBlue;
+                            // As for PEC, the PRF value can only be edited while the source is internal.
+                            numericUpDown_PRF.Enabled = revdString.Substring(9, 1) == "0";
                     }
                     break;
                 case 0x21://读取PRF值
@@ -616,8 +620,8 @@ namespace DX_LASER
         /// <returns>电流大小</returns>
         public double DX_ReadLDD()
         {
-            // This method never sets isRead, and it also runs on the worker thread from
-            // LDD_Down_Wait, updating the label off the UI thread.
+            // This method never sets isRead. It also runs on the worker thread from LDD_Down_Wait,
+            // and there it leaves the label to the UI thread.
             if (serialPort1.IsOpen)
             {
                 serialPort1.DiscardInBuffer();
@@ -646,7 +650,8 @@ namespace DX_LASER
                     return -1;
                 }
                 cur = 0.01 * To16Convert10(revdString.Substring(8, 4));
-                label_actually_current.Text = cur.ToString("f2");
+                if (!InvokeRequired)
+                    label_actually_current.Text = cur.ToString("f2");
             }
             catch (System.Exception ex)
             {
@@ -1115,11 +1120,10 @@ namespace DX_LASER
 
         private void button_emergencystop_Click(object sender, EventArgs e)
         {
-            // Emergency stop closes the shutter before switching the diode off. If the shutter
-            // command fails, the diode is left as it is.
-            if (!DX_Set((int)Command.Enable_Shutter, OFF))
-                return;
-            if (!DX_Set((int)Command.Enable_LDD, OFF))
+            // Emergency stop closes the shutter, then switches the diode off even when the
+            // shutter command failed. The power button changes only when both succeeded.
+            bool shutterOff = DX_Set((int)Command.Enable_Shutter, OFF);
+            if (!DX_Set((int)Command.Enable_LDD, OFF) || !shutterOff)
                 return;
 
             button_power.Text = "开机";

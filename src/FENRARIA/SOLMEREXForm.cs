@@ -204,7 +204,7 @@ namespace FENRARIA
 
         /// <summary>
         /// Parses a hex string after removing spaces, so "0 4D2" gives 1234. Empty or malformed
-        /// input gives 0 instead of throwing, and callers cannot tell that apart from a real zero.
+        /// input throws, so the caller's catch reports a failed read instead of a zero.
         /// </summary>
         private static int To16Convert10(string str)
         {
@@ -216,7 +216,7 @@ namespace FENRARIA
             }
             catch (Exception)
             {
-                result = 0;
+                throw;
             }
             return result;
         }
@@ -512,10 +512,12 @@ namespace FENRARIA
 
         /// <summary>
         /// Writes a frame that carries a channel byte or address along with a 16-bit value. Polling
-        /// stops for the exchange so a tick cannot send a read between this write and its reply.
+        /// stops for the exchange so a tick cannot send a read between this write and its reply,
+        /// and afterwards it runs again only if it ran before.
         /// </summary>
         public bool SOLMEREX_Set(int command, int channel, int value)
         {
+            bool polling = timer1.Enabled;
             timer1.Stop();
             // Stale bytes from an earlier timed-out exchange would otherwise be taken as this
             // reply.
@@ -566,7 +568,7 @@ namespace FENRARIA
                         if (rv.Substring(0, 3) != "_D1")
                         {
                             MessageBox.Show(rm.GetString("String65", System.Threading.Thread.CurrentThread.CurrentUICulture) + rv.Substring(0, 4));
-                            timer1.Start();
+                            timer1.Enabled = polling;
                             return false;
                         }
                         else
@@ -597,7 +599,7 @@ namespace FENRARIA
                             if (rv0.Substring(0, 3) != "_J2")
                             {
                                 MessageBox.Show(rm.GetString("String65", System.Threading.Thread.CurrentThread.CurrentUICulture) + rv0.Substring(0, 4));
-                                timer1.Start();
+                                timer1.Enabled = polling;
                                 return false;
                             }
                             else
@@ -612,12 +614,12 @@ namespace FENRARIA
             }
             catch (Exception)
             {
-                timer1.Start();
+                timer1.Enabled = polling;
                 return false;
             }
 
 
-            timer1.Start();
+            timer1.Enabled = polling;
             return true;
         }
 
@@ -628,6 +630,7 @@ namespace FENRARIA
         /// </summary>
         public bool SOLMEREX_Set(int command, int value)
         {
+            bool polling = timer1.Enabled;
             timer1.Stop();
             if (serialPort1.IsOpen)
             {
@@ -972,7 +975,7 @@ namespace FENRARIA
                 if (rv.Substring(0, 3) == "_NG")
                 {
                     MessageBox.Show(rm.GetString("String65", System.Threading.Thread.CurrentThread.CurrentUICulture) + rv.Substring(0, 4));
-                    timer1.Start();
+                    timer1.Enabled = polling;
                     return false;
                 }
                 else
@@ -982,12 +985,12 @@ namespace FENRARIA
             }
             catch (Exception)
             {
-                timer1.Start();
+                timer1.Enabled = polling;
                 return false;
             }
 
 
-            timer1.Start();
+            timer1.Enabled = polling;
             return true;
         }
 
@@ -997,6 +1000,7 @@ namespace FENRARIA
         /// </summary>
         public bool SOLMEREX_Set(int command)
         {
+            bool polling = timer1.Enabled;
             timer1.Stop();
             if (serialPort1.IsOpen)
             {
@@ -1032,7 +1036,7 @@ namespace FENRARIA
                         if (rv.Substring(0, 3) != "_A1")
                         {
                             MessageBox.Show(rm.GetString("String67", System.Threading.Thread.CurrentThread.CurrentUICulture));
-                            timer1.Start();
+                            timer1.Enabled = polling;
                             return false;
                         }
                         else
@@ -1044,12 +1048,12 @@ namespace FENRARIA
             }
             catch (Exception)
             {
-                timer1.Start();
+                timer1.Enabled = polling;
                 return false;
             }
 
 
-            timer1.Start();
+            timer1.Enabled = polling;
             return true;
         }
 
@@ -2322,9 +2326,6 @@ namespace FENRARIA
                 // Adding 0.5 before the cast rounds to the nearest hundredth. 12.345 A is sent as
                 // 1235.
                 SOLMEREX_Set(0X11, (int)(0.5M + 100 * numericUpDown_Set_Current.Value));
-                // Needed only on the return paths where SOLMEREX_Set has stopped the timer without
-                // restarting it.
-                timer1.Start();
             }
         }
 
@@ -2402,20 +2403,21 @@ namespace FENRARIA
         }
 
         /// <summary>
-        /// Closes the shutter first, then turns off the diode driver. If the shutter command fails,
-        /// the driver is not switched.
+        /// Closes the shutter first, then turns off the diode driver, also when the shutter command
+        /// fails. The power button changes only when both commands succeed.
         /// </summary>
         private void button_emergencystop_Click(object sender, EventArgs e)
         {
-            if (!SOLMEREX_Set(0x04, OFF))
-                return;
-
-            isShutter_On = false;
+            bool shutterOff = SOLMEREX_Set(0x04, OFF);
+            if (shutterOff)
+                isShutter_On = false;
 
             if (!SOLMEREX_Set(0x10, OFF))
                 return;
 
             isLDD_On = false;
+            if (!shutterOff)
+                return;
 
             button_power.Text = rm.GetString("String16", System.Threading.Thread.CurrentThread.CurrentUICulture);
             button_power.BackColor = System.Drawing.Color.LightGreen;
@@ -2423,15 +2425,15 @@ namespace FENRARIA
 
         /// <summary>
         /// Repeats the status read every 100 ms or so until the actual current falls below 0.1 A.
-        /// There is no limit on the number of tries. A status read that fails leaves the label
-        /// unchanged, so the loop keeps waiting on the last value.
+        /// A status read that fails ends the wait, so a device that stops answering cannot hold it.
         /// </summary>
         private void LDD_Down_Wait()
         {
             int k = 0;
             do
             {
-                SOLMEREX_Read(0x47, 0x41);
+                if (!SOLMEREX_Read(0x47, 0x41))
+                    break;
                 Thread.Sleep(100);
                 k++;
             }
@@ -2682,7 +2684,6 @@ namespace FENRARIA
                     // Same limit check and rounding as numericUpDown_set_current_ValueChanged.
                     // Enter sends the value even if it has not changed.
                     SOLMEREX_Set(0X11, (int)(0.5M + 100 * numericUpDown_Set_Current.Value));
-                    timer1.Start();
                 }
             }
         }
@@ -3173,7 +3174,7 @@ namespace FENRARIA
                 {
                     timer1.Stop();
                 }
-                else if (this.WindowState == FormWindowState.Normal)
+                else if (this.WindowState == FormWindowState.Normal || this.WindowState == FormWindowState.Maximized)
                 {
                     timer1.Start();
                 }

@@ -6,6 +6,7 @@
 // It keeps every value that a write sets and answers every read from that state. Options:
 // --key-open, --shutter-interlock-open, --ldd-interlock-open: that status bit reads open, and
 //   switching the shutter or the diode on is then refused;
+// --shutter-stuck: closing the shutter is refused;
 // --faults=B7,B9,B10,B11: the hex fault bytes 7, 9, 10 and 11 of the binary fault read.
 // After a reset it restarts: for three seconds it answers nothing, and the diode and shutter are off.
 using System;
@@ -22,7 +23,7 @@ class Controller
     const double RestartSeconds = 3;
 
     readonly string mode;
-    readonly bool keyOpen, shutterLockOpen, lddLockOpen;
+    readonly bool keyOpen, shutterLockOpen, lddLockOpen, shutterStuck;
     readonly byte[] faults = new byte[4];
     readonly Dictionary<string, int> regs = new Dictionary<string, int>();
     readonly Dictionary<int, int> wave = new Dictionary<int, int>();
@@ -40,6 +41,7 @@ class Controller
         keyOpen = args.Contains("--key-open");
         shutterLockOpen = args.Contains("--shutter-interlock-open");
         lddLockOpen = args.Contains("--ldd-interlock-open");
+        shutterStuck = args.Contains("--shutter-stuck");
         foreach (string a in args.Where(a => a.StartsWith("--faults=")))
         {
             string[] f = a.Substring(9).Split(',');
@@ -70,7 +72,7 @@ class Controller
     {
         if (args.Length == 0 || !new[] { "dx", "v1", "v2" }.Contains(args[0]))
         {
-            Console.Error.WriteLine("usage: Controller.exe dx|v1|v2 [--key-open] [--shutter-interlock-open] [--ldd-interlock-open] [--faults=B7,B9,B10,B11]");
+            Console.Error.WriteLine("usage: Controller.exe dx|v1|v2 [--key-open] [--shutter-interlock-open] [--ldd-interlock-open] [--shutter-stuck] [--faults=B7,B9,B10,B11]");
             return 2;
         }
         var controller = new Controller(args);
@@ -215,7 +217,7 @@ class Controller
     {
         switch (cmd)
         {
-            case 0x04: if (Refused(value == 1)) return false; shutter = value == 1; break;
+            case 0x04: if (Refused(value == 1) || shutterStuck && value == 0) return false; shutter = value == 1; break;
             case 0x07: Reset(); break;
             case 0x10: if (Refused(value == 1)) return false; ldd = value == 1; break;
             case 0x11: setCur = value; break;
@@ -353,7 +355,7 @@ class Controller
         switch (key)
         {
             case "A1": Reset(); break;
-            case "A2": if (Refused(value == 1)) return false; shutter = value == 1; break;
+            case "A2": if (Refused(value == 1) || shutterStuck && value == 0) return false; shutter = value == 1; break;
             case "A3": if (Refused(value == 1)) return false; ldd = value == 1; break;
             case "A4": setCur = value; break;
             case "A5": maxCur = value; break;

@@ -223,6 +223,15 @@ namespace LaserTests
             form.DX_Read((int)DXForm.Command.Enable_LDD);
             form.DX_Read((int)DXForm.Command.Enable_Shutter);
             Assert.False(form.isLDD_On || form.isShutter_On);
+
+            // A shutter that does not close still leaves the diode switched off.
+            form = Open("--shutter-stuck");
+            Click(form, "button_power_Click");
+            Click(form, "button_emergencystop_Click");
+            Assert.Equal(new[] { "设置失败" }, Boxes);
+            Assert.Equal("关机", Text(form, "button_power"));
+            form.DX_Read((int)DXForm.Command.Enable_LDD);
+            Assert.False(form.isLDD_On);
         }
 
         [Fact]

@@ -39,6 +39,12 @@ namespace LaserTests
             Assert.True(line != null && File.Exists(Port), "stand-in did not start");
         }
 
+        /// <summary>Stops (STOP) or resumes (CONT) the stand-in behind the port, as a device that hangs or comes back.</summary>
+        public void Signal(string name)
+        {
+            Process.Start("pkill", "-" + name + " -P " + process.Id).WaitForExit();
+        }
+
         public static string Root
         {
             get

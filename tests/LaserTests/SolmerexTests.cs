@@ -278,6 +278,31 @@ namespace LaserTests
             form.SOLMEREX_Read(0x47, 0x41);
             Assert.False(form.isLDD_On || form.isShutter_On);
             Assert.Empty(Boxes);
+
+            // The device stops answering while the current falls: the wait ends and the shutter
+            // command fails, instead of the panel hanging until the device answers again.
+            Change(form, "numericUpDown_Set_Current", 8m);
+            Click(form, "button_power_Click");
+            Thread.Sleep(1000);
+            Click(form, "timer1_Tick");
+            var resumed = new ManualResetEvent(false);
+            var device = new Thread(() => { while (form.isLDD_On) Thread.Sleep(1); standIn.Signal("STOP"); resumed.WaitOne(5000); standIn.Signal("CONT"); });
+            device.Start();
+            var watch = Stopwatch.StartNew();
+            Click(form, "button_power_Click");
+            resumed.Set();
+            device.Join();
+            Assert.True(watch.Elapsed.TotalSeconds < 4);
+            Assert.Equal("关机", Text(form, "button_power"));
+
+            // A shutter that does not close still leaves the diode switched off.
+            form = Open("v2", "--shutter-stuck");
+            Click(form, "button_power_Click");
+            Click(form, "button_emergencystop_Click");
+            Assert.Equal(new[] { "设置失败_NG#" }, Boxes);
+            Assert.Equal("关机", Text(form, "button_power"));
+            form.SOLMEREX_Read(0x47, 0x41);
+            Assert.False(form.isLDD_On);
         }
 
         [Fact]
