@@ -119,7 +119,7 @@ namespace DX_LASER
             /// <summary>
             /// 0:OFF,1:ON
             /// </summary>
-            Pluse_Track = 0x2E,
+            Pulse_Track = 0x2E,
             /// <summary>
             /// SHG0,THG1,LD2,CB3
             /// </summary>
@@ -257,7 +257,7 @@ namespace DX_LASER
                 }
                 switch (command)
                 {
-                    case 0x32://读取实际温度
+                    case (int)Command.Actual_Temperature://读取实际温度
                         // The value is the four hex digits at offset 8, in hundredths of a degree.
                         // Example: "0A28" is 2600, which shows as 26.00.
                         double temp = 0.01 * To16Convert10(revdString.Substring(8, 4));
@@ -268,7 +268,7 @@ namespace DX_LASER
                         else if (channel == CB)
                             label_CB.Text = temp.ToString("f2");
                         break;
-                    case 0x31://读取设置温度
+                    case (int)Command.Temperature_Set_Point://读取设置温度
                         double temp2 = 0.01 * To16Convert10(revdString.Substring(8, 4));
                         if (channel == SHG)
                             numericUpDown_SHG.Value = (decimal)temp2;
@@ -284,12 +284,12 @@ namespace DX_LASER
             {
                 switch (command)
                 {
-                    case 0x32://读取实际温度
+                    case (int)Command.Actual_Temperature://读取实际温度
                         label_SHG.Text = "——";
                         label_THG.Text = "——";
                         label_CB.Text = "——";
                         break;
-                    case 0x31://读取设置温度
+                    case (int)Command.Temperature_Set_Point://读取设置温度
                         numericUpDown_SHG.Value = 0;
                         numericUpDown_THG.Value = 0;
                         break;
@@ -337,7 +337,7 @@ namespace DX_LASER
                 }
                 switch (command)
                 {
-                    case 0x04://读取光闸状态
+                    case (int)Command.Enable_Shutter://读取光闸状态
                     {
                         // The on/off flag is the single character at offset 9, which is the low
                         // digit of the data byte.
@@ -345,13 +345,13 @@ namespace DX_LASER
                         isShutter_On = revdString.Substring(9, 1) == "1";
                     }
                     break;
-                case 0x11://设置电流
+                case (int)Command.Set_Current://设置电流
                     {
                         double cur = 0.01 * To16Convert10(revdString.Substring(8, 4));
                         numericUpDown_set_current.Value = (decimal)cur;
                     }
                     break;
-                case 0x12://实际电流
+                case (int)Command.Read_Actual_Current://实际电流
                     {
                         double cur = 0.01 * To16Convert10(revdString.Substring(8, 4));
                         // globalTempError (0.5) also serves as the current tolerance. Example:
@@ -364,18 +364,18 @@ namespace DX_LASER
                         label_actually_current.Text = cur.ToString("f2");
                     }
                     break;
-                case 0x14://最大电流
+                case (int)Command.Max_Current://最大电流
                     {
                         double cur = 0.01 * To16Convert10(revdString.Substring(8, 4));
                         label_max_current.Text = cur.ToString("f2");
                     }
                     break;
-                case 0x10://读取电流状态 LDD IS ON 或 OFF
+                case (int)Command.Enable_LDD://读取电流状态 LDD IS ON 或 OFF
                     {
                         isLDD_On = revdString.Substring(9, 1) == "1";
                     }
                     break;
-                case 0x23://读取PRF模式
+                case (int)Command.PRF_Source://读取PRF模式
                     {
                             button_PRF.Text = revdString.Substring(9, 1) == "1" ? "EXT" : "INT";
                             button_PRF.BackColor = revdString.Substring(9, 1) == "1" ? System.Drawing.Color.Plum : System.Drawing.Color.LightSkyBlue;
@@ -383,7 +383,7 @@ namespace DX_LASER
                             numericUpDown_PRF.Enabled = revdString.Substring(9, 1) == "0";
                     }
                     break;
-                case 0x21://读取PRF值
+                case (int)Command.Pulse_Repetition_Frequency://读取PRF值
                     {
                         // PRF is six hex digits (three bytes) in whole Hz. Example: "002710" is
                         // 10000 Hz.
@@ -391,7 +391,7 @@ namespace DX_LASER
                         numericUpDown_PRF.Value = (decimal)prf;
                     }
                     break;
-                case 0x25://读取PEC模式
+                case (int)Command.PEC_Source://读取PEC模式
                     {
                         button_PEC.Text = revdString.Substring(9, 1) == "1" ? "EXT" : "INT";
                         button_PEC.BackColor = revdString.Substring(9, 1) == "1" ? System.Drawing.Color.Plum : System.Drawing.Color.LightSkyBlue;
@@ -399,7 +399,7 @@ namespace DX_LASER
                         numericUpDown_PEC.Enabled = revdString.Substring(9, 1) == "0";
                     }
                     break;
-                case 0x55://读取PEC值
+                case (int)Command.PEC_Level://读取PEC值
                     {
                         // PEC is in tenths. Example: "03E8" is 1000, which gives 100.0, the
                         // designer default.
@@ -407,19 +407,19 @@ namespace DX_LASER
                         numericUpDown_PEC.Value = (decimal)pec;
                     }
                     break;
-                case 0x24://读取门信号模式
+                case (int)Command.Gate_Source://读取门信号模式
                     {
                         button_Gate.Text = revdString.Substring(9, 1) == "1" ? "EXT" : "INT";
                         button_Gate.BackColor = revdString.Substring(9, 1) == "1" ? System.Drawing.Color.Plum : System.Drawing.Color.LightSkyBlue;
                     }
                     break;
-                case 0x2E://脉冲跟踪
+                case (int)Command.Pulse_Track://脉冲跟踪
                     {
                         button_PluseTrack.Text = revdString.Substring(9, 1) == "1" ? "ON" : "OFF";
                         button_PluseTrack.BackColor = revdString.Substring(9, 1) == "1" ? System.Drawing.Color.LightGreen : System.Drawing.Color.Salmon;
                     }
                     break;
-                case 0x27://首脉冲抑制
+                case (int)Command.FPK_Enable://首脉冲抑制
                     {
                         button_PluseKill_FPK.Text = revdString.Substring(9, 1) == "1" ? "ON" : "OFF";
                         button_PluseKill_FPK.BackColor = revdString.Substring(9, 1) == "1" ? System.Drawing.Color.LightGreen : System.Drawing.Color.Salmon;
@@ -428,7 +428,7 @@ namespace DX_LASER
                 // Status byte, two hex digits at offset 8. Bit 0 is power, 1 shutter, 2 key
                 // switch, 3 LDD, 4 QSW, 5 shutter interlock and 6 LDD interlock. Example: 0x64
                 // sets the key switch, shutter interlock and LDD interlock bits.
-                case 0x0F://读取状态码//bLDD.bShutter.0000.bQSW.bLDDInterlock.bShutterInterlock.bKeySwitch.bPower
+                case (int)Command.Read_Status://读取状态码//bLDD.bShutter.0000.bQSW.bLDDInterlock.bShutterInterlock.bKeySwitch.bPower
                     {
                         int num = To16Convert10(revdString.Substring(8, 2));
                         bPower = ((num & (int)Math.Pow(2, 0)) == 1);
@@ -494,13 +494,13 @@ namespace DX_LASER
             {
                 switch (command)
                 {
-                    case 0x11://设置电流
+                    case (int)Command.Set_Current://设置电流
                         numericUpDown_set_current.Value = 0;
                         break;
-                    case 0x12://实际电流
+                    case (int)Command.Read_Actual_Current://实际电流
                         label_actually_current.Text = "——";
                         break;
-                    case 0x14://最大电流
+                    case (int)Command.Max_Current://最大电流
                         label_max_current.Text = "——";
                         break;
                 }
@@ -891,7 +891,7 @@ namespace DX_LASER
                         button_power.Text = "开机";
                         button_power.BackColor = Color.LightGreen;
                     }
-                    DX_Set((int)Command.Pluse_Track, ON);//设置脉冲跟踪调制
+                    DX_Set((int)Command.Pulse_Track, ON);//设置脉冲跟踪调制
                     isTempOK = DX_ReadTemperature();//读取实际温度，设置温度
                     Thread.Sleep(10);
                     DX_Read((int)Command.PRF_Source);//读取PRF模式,使能按钮
@@ -901,13 +901,12 @@ namespace DX_LASER
                     DX_Read((int)Command.Max_Current);//读取最大电流
                     DX_Read((int)Command.Gate_Source);//读取门信号模式
                     Thread.Sleep(10);
-                    DX_Read((int)Command.Pluse_Track);
+                    DX_Read((int)Command.Pulse_Track);
                     DX_Read((int)Command.FPK_Enable);
                     DX_Read((int)Command.LPK_Enable);
 
-                    // Channel 3 is CB, whose actual temperature is shown only through this
-                    // reading.
-                    DX_Read(0x32, 3);//读取实际温度
+                    // The CB actual temperature is shown only through this reading.
+                    DX_Read((int)Command.Actual_Temperature, CB);//读取实际温度
                     Thread.Sleep(10);
                     DX_Read((int)Command.Read_Status);//读取状态
 
@@ -1105,13 +1104,13 @@ namespace DX_LASER
         {
             if (button_PluseTrack.Text == "ON")
             {
-                if (!DX_Set((int)Command.Pluse_Track, OFF)) return;
+                if (!DX_Set((int)Command.Pulse_Track, OFF)) return;
                 button_PluseTrack.Text = "OFF";
                 button_PluseTrack.BackColor = Color.Salmon;
             }
             else
             {
-                if (!DX_Set((int)Command.Pluse_Track, ON)) return;
+                if (!DX_Set((int)Command.Pulse_Track, ON)) return;
                 button_PluseTrack.Text = "ON";
                 button_PluseTrack.BackColor = Color.LightGreen;
             }

@@ -1771,9 +1771,9 @@ namespace FENRARIA
 
             try
             {
-                hexStr = "010000" + (0x12).ToString("X2");
+                hexStr = "010000" + ((int)Command.Read_Actual_Current).ToString("X2");
                 // The text checksum is the plain sum 0x12 + 0x01, written as 4 hex digits.
-                int dec = (0x12 + 0x01);
+                int dec = (int)Command.Read_Actual_Current + 0x01;
 
                 hexStr = hexStr + ((dec & 0xff00) >> 8).ToString("X2") + (dec & 0x00ff).ToString("X2") + "\r";
 
@@ -2296,7 +2296,7 @@ namespace FENRARIA
             {
                 return;
             }
-            SOLMEREX_Set(0x31, C1, (int)(100 * numericUpDown_C1.Value));
+            SOLMEREX_Set((int)Command.Temperature_Set_Point, C1, (int)(100 * numericUpDown_C1.Value));
 
         }
 
@@ -2306,7 +2306,7 @@ namespace FENRARIA
             {
                 return;
             }
-            SOLMEREX_Set(0x31, C2, (int)(100 * numericUpDown_C2.Value));
+            SOLMEREX_Set((int)Command.Temperature_Set_Point, C2, (int)(100 * numericUpDown_C2.Value));
         }
 
         private void numericUpDown_set_current_ValueChanged(object sender, EventArgs e)
@@ -2325,7 +2325,7 @@ namespace FENRARIA
             {
                 // Adding 0.5 before the cast rounds to the nearest hundredth. 12.345 A is sent as
                 // 1235.
-                SOLMEREX_Set(0X11, (int)(0.5M + 100 * numericUpDown_Set_Current.Value));
+                SOLMEREX_Set((int)Command.Set_Current, (int)(0.5M + 100 * numericUpDown_Set_Current.Value));
             }
         }
 
@@ -2347,14 +2347,14 @@ namespace FENRARIA
         {
             if (button_Gate.Text == rm.GetString("String31", System.Threading.Thread.CurrentThread.CurrentUICulture))
             {
-                if (!SOLMEREX_Set(0X24, INT))
+                if (!SOLMEREX_Set((int)Command.Gate_Source, INT))
                     return;
                 button_Gate.Text = rm.GetString("String32", System.Threading.Thread.CurrentThread.CurrentUICulture);
                 button_Gate.BackColor = System.Drawing.Color.Gainsboro;
             }
             else
             {
-                if (!SOLMEREX_Set(0X24, EXT))
+                if (!SOLMEREX_Set((int)Command.Gate_Source, EXT))
                     return;
 
                 button_Gate.Text = rm.GetString("String31", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2366,7 +2366,7 @@ namespace FENRARIA
         {
             if (button_PluseKill_FPK.Text == rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture))
             {
-                if (!SOLMEREX_Set(0X27, OFF))
+                if (!SOLMEREX_Set((int)Command.FPK_Enable, OFF))
                     return;
 
                 button_PluseKill_FPK.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2374,7 +2374,7 @@ namespace FENRARIA
             }
             else
             {
-                if (!SOLMEREX_Set(0X27, ON))
+                if (!SOLMEREX_Set((int)Command.FPK_Enable, ON))
                     return;
 
                 button_PluseKill_FPK.Text = rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2386,7 +2386,7 @@ namespace FENRARIA
         {
             if (button_PluseTrack.Text == rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture))
             {
-                if (!SOLMEREX_Set(0X2E, OFF))
+                if (!SOLMEREX_Set((int)Command.Pulse_Track, OFF))
                     return;
 
                 button_PluseTrack.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2394,7 +2394,7 @@ namespace FENRARIA
             }
             else
             {
-                if (!SOLMEREX_Set(0X2E, ON))
+                if (!SOLMEREX_Set((int)Command.Pulse_Track, ON))
                     return;
 
                 button_PluseTrack.Text = rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2408,11 +2408,11 @@ namespace FENRARIA
         /// </summary>
         private void button_emergencystop_Click(object sender, EventArgs e)
         {
-            bool shutterOff = SOLMEREX_Set(0x04, OFF);
+            bool shutterOff = SOLMEREX_Set((int)Command.Enable_Shutter, OFF);
             if (shutterOff)
                 isShutter_On = false;
 
-            if (!SOLMEREX_Set(0x10, OFF))
+            if (!SOLMEREX_Set((int)Command.Enable_LDD, OFF))
                 return;
 
             isLDD_On = false;
@@ -2449,13 +2449,13 @@ namespace FENRARIA
         {
             if (button_power.Text == rm.GetString("String16", System.Threading.Thread.CurrentThread.CurrentUICulture))//开启
             {
-                if (!SOLMEREX_Set(0x04, ON))
+                if (!SOLMEREX_Set((int)Command.Enable_Shutter, ON))
                     return;
 
 
                 isShutter_On = true;
 
-                if (!SOLMEREX_Set(0x10, ON))
+                if (!SOLMEREX_Set((int)Command.Enable_LDD, ON))
                     return;
 
 
@@ -2469,7 +2469,7 @@ namespace FENRARIA
             else//关闭
             {
 
-                if (!SOLMEREX_Set(0x10, OFF))
+                if (!SOLMEREX_Set((int)Command.Enable_LDD, OFF))
                 {
                     MessageBox.Show(rm.GetString("String115", System.Threading.Thread.CurrentThread.CurrentUICulture));
                     return;
@@ -2504,7 +2504,7 @@ namespace FENRARIA
 
                 LDDD.Close();
 
-                if (!SOLMEREX_Set(0x04, OFF))
+                if (!SOLMEREX_Set((int)Command.Enable_Shutter, OFF))
                     return;
 
                 isShutter_On = false;
@@ -2532,7 +2532,7 @@ namespace FENRARIA
         /// </summary>
         private void button_restart_Click(object sender, EventArgs e)
         {
-            if (!SOLMEREX_Set(0x07))
+            if (!SOLMEREX_Set((int)Command.System_Reset))
             {
                 MessageBox.Show(rm.GetString("String67", System.Threading.Thread.CurrentThread.CurrentUICulture));
                 richTextBox_state.Text = rm.GetString("String67", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2683,7 +2683,7 @@ namespace FENRARIA
                 {
                     // Same limit check and rounding as numericUpDown_set_current_ValueChanged.
                     // Enter sends the value even if it has not changed.
-                    SOLMEREX_Set(0X11, (int)(0.5M + 100 * numericUpDown_Set_Current.Value));
+                    SOLMEREX_Set((int)Command.Set_Current, (int)(0.5M + 100 * numericUpDown_Set_Current.Value));
                 }
             }
         }
@@ -2692,7 +2692,7 @@ namespace FENRARIA
         {
             if (button_AutoStart.Text == rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture))
             {
-                if (!SOLMEREX_Set(0x61, OFF))
+                if (!SOLMEREX_Set((int)Command.Auto_Start, OFF))
                     return;
 
                 button_AutoStart.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2700,7 +2700,7 @@ namespace FENRARIA
             }
             else
             {
-                if (!SOLMEREX_Set(0x61, ON))
+                if (!SOLMEREX_Set((int)Command.Auto_Start, ON))
                     return;
 
                 button_AutoStart.Text = rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2714,22 +2714,22 @@ namespace FENRARIA
         /// </summary>
         private void button_X_Left_Click(object sender, EventArgs e)
         {
-            SOLMEREX_Set(0x62, (int)numericUpDown_X_Motor.Value);
+            SOLMEREX_Set((int)Command.Motor_X_Left, (int)numericUpDown_X_Motor.Value);
         }
 
         private void button_X_Right_Click(object sender, EventArgs e)
         {
-            SOLMEREX_Set(0x63, (int)numericUpDown_X_Motor.Value);
+            SOLMEREX_Set((int)Command.Motor_X_Right, (int)numericUpDown_X_Motor.Value);
         }
 
         private void button_Y_Left_Click(object sender, EventArgs e)
         {
-            SOLMEREX_Set(0x64, (int)numericUpDown_Y_Motor.Value);
+            SOLMEREX_Set((int)Command.Motor_Y_Left, (int)numericUpDown_Y_Motor.Value);
         }
 
         private void button_Y_Right_Click(object sender, EventArgs e)
         {
-            SOLMEREX_Set(0x65, (int)numericUpDown_Y_Motor.Value);
+            SOLMEREX_Set((int)Command.Motor_Y_Right, (int)numericUpDown_Y_Motor.Value);
         }
 
         private void numericUpDown_wave_set_ValueChanged(object sender, EventArgs e)
@@ -2739,7 +2739,7 @@ namespace FENRARIA
                 return;
             }
 
-            SOLMEREX_Set(0x66, (int)numericUpDown_Wave_Set.Value);
+            SOLMEREX_Set((int)Command.Wave_Set, (int)numericUpDown_Wave_Set.Value);
         }
 
         /// <summary>
@@ -2771,7 +2771,7 @@ namespace FENRARIA
         {
             if (button_Light_Leak.Text == rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture))
             {
-                if (!SOLMEREX_Set(0x68, OFF))
+                if (!SOLMEREX_Set((int)Command.Light_Leak, OFF))
                     return;
 
                 button_Light_Leak.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2779,7 +2779,7 @@ namespace FENRARIA
             }
             else
             {
-                if (!SOLMEREX_Set(0x68, ON))
+                if (!SOLMEREX_Set((int)Command.Light_Leak, ON))
                     return;
 
                 button_Light_Leak.Text = rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2793,7 +2793,7 @@ namespace FENRARIA
         /// </summary>
         private void button_set_wave_Click(object sender, EventArgs e)
         {
-            SOLMEREX_Set(0x67, comboBox_Wave_Freq.SelectedIndex, (int)numericUpDown_Wave_Value.Value);
+            SOLMEREX_Set((int)Command.Wave_Value, comboBox_Wave_Freq.SelectedIndex, (int)numericUpDown_Wave_Value.Value);
         }
 
         private void numericUpDown_max_current_KeyDown(object sender, KeyEventArgs e)
@@ -2801,7 +2801,7 @@ namespace FENRARIA
             if (e.KeyCode == Keys.Enter)
             {
                 // Same rounding as the set current: 5.005 A is sent as 501.
-                SOLMEREX_Set(0x14, (int)(0.5M + 100 * numericUpDown_Max_Current.Value));
+                SOLMEREX_Set((int)Command.Max_Current, (int)(0.5M + 100 * numericUpDown_Max_Current.Value));
             }
         }
 
@@ -2811,14 +2811,14 @@ namespace FENRARIA
             {
                 return;
             }
-            SOLMEREX_Set(0x14, (int)(0.5M + 100 * numericUpDown_Max_Current.Value));
+            SOLMEREX_Set((int)Command.Max_Current, (int)(0.5M + 100 * numericUpDown_Max_Current.Value));
         }
 
         private void button_power_switch_Click(object sender, EventArgs e)
         {
             if (button_power_switch.Text == rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture))
             {
-                if (!SOLMEREX_Set(0x6C, OFF))
+                if (!SOLMEREX_Set((int)Command.Power_Switch, OFF))
                     return;
 
                 button_power_switch.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2826,7 +2826,7 @@ namespace FENRARIA
             }
             else
             {
-                if (!SOLMEREX_Set(0x6C, ON))
+                if (!SOLMEREX_Set((int)Command.Power_Switch, ON))
                     return;
 
                 button_power_switch.Text = rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2841,7 +2841,7 @@ namespace FENRARIA
                 return;
             }
 
-            SOLMEREX_Set(0x6D, (int)numericUpDown_power_zero.Value);
+            SOLMEREX_Set((int)Command.Power_Zero, (int)numericUpDown_power_zero.Value);
         }
 
         private void numericUpDown_power_cal_ValueChanged(object sender, EventArgs e)
@@ -2853,14 +2853,14 @@ namespace FENRARIA
 
             // Calibration is sent in hundredths. 1.50 is sent as 150, matching the division by 100
             // on read.
-            SOLMEREX_Set(0x6E, (int)(100 * numericUpDown_power_cal.Value));
+            SOLMEREX_Set((int)Command.Power_Cal, (int)(100 * numericUpDown_power_cal.Value));
         }
 
         private void button_motor_control_Click(object sender, EventArgs e)
         {
             if (button_motor_control.Text == rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture))
             {
-                if (!SOLMEREX_Set(0x6F, OFF))
+                if (!SOLMEREX_Set((int)Command.Motor_Onoff, OFF))
                     return;
 
                 button_motor_control.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2868,7 +2868,7 @@ namespace FENRARIA
             }
             else
             {
-                if (!SOLMEREX_Set(0x6F, ON))
+                if (!SOLMEREX_Set((int)Command.Motor_Onoff, ON))
                     return;
 
                 button_motor_control.Text = rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2883,7 +2883,7 @@ namespace FENRARIA
 
 
             // The limits are entered in kHz and sent in Hz. 40 is sent as 40000.
-            SOLMEREX_Set(0x6A, 1000 * (int)numericUpDown_PRF_Min.Value);
+            SOLMEREX_Set((int)Command.PRF_Min, 1000 * (int)numericUpDown_PRF_Min.Value);
         }
 
         private void numericUpDown_PRF_Max_ValueChanged(object sender, EventArgs e)
@@ -2891,7 +2891,7 @@ namespace FENRARIA
             if (isRead)
                 return;
 
-            SOLMEREX_Set(0x6B, 1000 * (int)numericUpDown_PRF_Max.Value);
+            SOLMEREX_Set((int)Command.PRF_Max, 1000 * (int)numericUpDown_PRF_Max.Value);
         }
 
 
@@ -2900,7 +2900,7 @@ namespace FENRARIA
         {
             if (button_Q_Switch.Text == rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture))
             {
-                if (!SOLMEREX_Set(0x71, OFF))
+                if (!SOLMEREX_Set((int)Command.Q_Switch, OFF))
                     return;
 
                 button_Q_Switch.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2908,7 +2908,7 @@ namespace FENRARIA
             }
             else
             {
-                if (!SOLMEREX_Set(0x71, ON))
+                if (!SOLMEREX_Set((int)Command.Q_Switch, ON))
                     return;
 
                 button_Q_Switch.Text = rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2920,7 +2920,7 @@ namespace FENRARIA
         {
             if (button_Q_Switch_Button.Text == rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture))
             {
-                if (!SOLMEREX_Set(0x70, OFF))
+                if (!SOLMEREX_Set((int)Command.Q_Switch_Button, OFF))
                     return;
 
                 button_Q_Switch_Button.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2928,7 +2928,7 @@ namespace FENRARIA
             }
             else
             {
-                if (!SOLMEREX_Set(0x70, ON))
+                if (!SOLMEREX_Set((int)Command.Q_Switch_Button, ON))
                     return;
 
                 button_Q_Switch_Button.Text = rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2940,7 +2940,7 @@ namespace FENRARIA
         {
             if (button_Q_Switch_Keep.Text == rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture))
             {
-                if (!SOLMEREX_Set(0x72, OFF))
+                if (!SOLMEREX_Set((int)Command.Q_Switch_Keep, OFF))
                     return;
 
                 button_Q_Switch_Keep.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2948,7 +2948,7 @@ namespace FENRARIA
             }
             else
             {
-                if (!SOLMEREX_Set(0x72, ON))
+                if (!SOLMEREX_Set((int)Command.Q_Switch_Keep, ON))
                     return;
 
                 button_Q_Switch_Keep.Text = rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -2968,7 +2968,7 @@ namespace FENRARIA
             }
 
 
-            SOLMEREX_Set(0x75, checkBox_LD.Checked == false ? 0 : 1);
+            SOLMEREX_Set((int)Command.LD_Temperature_Switch, checkBox_LD.Checked == false ? 0 : 1);
 
         }
 
@@ -2979,7 +2979,7 @@ namespace FENRARIA
                 return;
             }
 
-            SOLMEREX_Set(0x76, checkBox_LD2.Checked == false ? 0 : 1);
+            SOLMEREX_Set((int)Command.LD2_Temperature_Switch, checkBox_LD2.Checked == false ? 0 : 1);
         }
 
         private void checkBox_C1_MouseClick(object sender, MouseEventArgs e)
@@ -2990,7 +2990,7 @@ namespace FENRARIA
             }
 
 
-            SOLMEREX_Set(0x73, checkBox_C1.Checked == false ? 0 : 1);
+            SOLMEREX_Set((int)Command.C1_Temperature_Switch, checkBox_C1.Checked == false ? 0 : 1);
         }
 
         private void checkBox_C2_MouseClick(object sender, MouseEventArgs e)
@@ -3000,7 +3000,7 @@ namespace FENRARIA
                 return;
             }
 
-            SOLMEREX_Set(0x74, checkBox_C2.Checked == false ? 0 : 1);
+            SOLMEREX_Set((int)Command.C2_Temperature_Switch, checkBox_C2.Checked == false ? 0 : 1);
         }
 
         private void numericUpDown_para_current_ValueChanged(object sender, EventArgs e)
@@ -3009,7 +3009,7 @@ namespace FENRARIA
             if (isRead)
                 return;
 
-            SOLMEREX_Set(0x77, (int)numericUpDown_para_current.Value);
+            SOLMEREX_Set((int)Command.Parameter_Current, (int)numericUpDown_para_current.Value);
         }
 
         private void numericUpDown_para_C1_ValueChanged(object sender, EventArgs e)
@@ -3018,7 +3018,7 @@ namespace FENRARIA
             if (isRead)
                 return;
 
-            SOLMEREX_Set(0x78, (int)numericUpDown_para_C1.Value);
+            SOLMEREX_Set((int)Command.Parameter_C1, (int)numericUpDown_para_C1.Value);
 
         }
 
@@ -3028,7 +3028,7 @@ namespace FENRARIA
             if (isRead)
                 return;
 
-            SOLMEREX_Set(0x79, (int)numericUpDown_para_C2.Value);
+            SOLMEREX_Set((int)Command.Parameter_C2, (int)numericUpDown_para_C2.Value);
 
         }
 
@@ -3038,7 +3038,7 @@ namespace FENRARIA
                 return;
 
             
-            SOLMEREX_Set(0x7A, (int)numericUpDown_para_radio.Value);
+            SOLMEREX_Set((int)Command.Parameter_Radio, (int)numericUpDown_para_radio.Value);
             
         }
 
@@ -3049,7 +3049,7 @@ namespace FENRARIA
                 return;
 
             // Sent ×10 to match the division by 10 on read. 123 is sent as 1230.
-            SOLMEREX_Set(0x7B, 10 * (int)numericUpDown_time_01.Value);
+            SOLMEREX_Set((int)Command.Time_01, 10 * (int)numericUpDown_time_01.Value);
 
         }
 
@@ -3060,7 +3060,7 @@ namespace FENRARIA
                 return;
 
 
-            SOLMEREX_Set(0x7C, 10 * (int)numericUpDown_time_02.Value);
+            SOLMEREX_Set((int)Command.Time_02, 10 * (int)numericUpDown_time_02.Value);
 
         }
 
@@ -3091,7 +3091,7 @@ namespace FENRARIA
                     return;
 
                 // kHz to Hz. 40 is sent as 40000, written as 3 bytes.
-                SOLMEREX_Set(0x21, 1000 * (int)numericUpDown_PRF.Value);
+                SOLMEREX_Set((int)Command.Pulse_Repetition_Frequency, 1000 * (int)numericUpDown_PRF.Value);
             }
         }
 
@@ -3099,7 +3099,7 @@ namespace FENRARIA
         {
             if (button_Alignment_Mode.Text == rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture))
             {
-                if (!SOLMEREX_Set(0x4D, OFF))
+                if (!SOLMEREX_Set((int)Command.Alignment_Mode, OFF))
                     return;
 
                 button_Alignment_Mode.Text = rm.GetString("String34", System.Threading.Thread.CurrentThread.CurrentUICulture);
@@ -3107,7 +3107,7 @@ namespace FENRARIA
             }
             else
             {
-                if (!SOLMEREX_Set(0x4D, ON))
+                if (!SOLMEREX_Set((int)Command.Alignment_Mode, ON))
                     return;
 
                 button_Alignment_Mode.Text = rm.GetString("String33", System.Threading.Thread.CurrentThread.CurrentUICulture);

@@ -187,7 +187,7 @@ namespace LaserTests
         {
             var form = Open();
             Assert.Equal("ON", ToggleAndReadBack(form, "button_PluseKill_FPK", "button_PluseKill_FPK_Click", DXForm.Command.FPK_Enable));
-            Assert.Equal("OFF", ToggleAndReadBack(form, "button_PluseTrack", "button_PluseTrack_Click", DXForm.Command.Pluse_Track));
+            Assert.Equal("OFF", ToggleAndReadBack(form, "button_PluseTrack", "button_PluseTrack_Click", DXForm.Command.Pulse_Track));
         }
 
         [Fact]
