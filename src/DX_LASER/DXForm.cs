@@ -196,19 +196,10 @@ namespace DX_LASER
         /// <returns></returns>
         private static Int32 To16Convert10(string str)
         {
-            Int32 temp = 0;
-            try
-            {
-                str = str.Trim().Replace(" ", "");
-                temp = System.Int32.Parse(str, System.Globalization.NumberStyles.AllowHexSpecifier);
-            }
-            catch (System.Exception exc)
-            {
-                // A reply that is cut short or malformed is a failed read for the caller's catch,
-                // not a value of 0.
-                throw;
-            }
-            return temp;
+            str = str.Trim().Replace(" ", "");
+            // A reply that is cut short or malformed throws, so it is a failed read for the
+            // caller's catch, not a value of 0.
+            return System.Int32.Parse(str, System.Globalization.NumberStyles.AllowHexSpecifier);
         }
         /// <summary>
         /// 不同数据通道的指令读取
@@ -530,7 +521,6 @@ namespace DX_LASER
             double THG_actually = 0;
             double SHG_set = 0;
             double THG_set = 0;
-            double temp = 0;
             try
             {
                 //读取SHG实际温度
@@ -544,8 +534,7 @@ namespace DX_LASER
                     isRead = false;
                     return false;
                 }
-                temp = 0.01 * To16Convert10(revdString.Substring(8, 4));
-                SHG_actually = temp;
+                SHG_actually = 0.01 * To16Convert10(revdString.Substring(8, 4));
                 Thread.Sleep(10);
                 //读取THG实际温度
                 str = "010001320034" + "\r";
@@ -558,8 +547,7 @@ namespace DX_LASER
                     isRead = false;
                     return false;
                 }
-                temp = 0.01 * To16Convert10(revdString.Substring(8, 4));
-                THG_actually = temp;
+                THG_actually = 0.01 * To16Convert10(revdString.Substring(8, 4));
                 Thread.Sleep(10);
                 //读取SHG设置温度
                 str = "010000310032" + "\r";
@@ -572,8 +560,7 @@ namespace DX_LASER
                     isRead = false;
                     return false;
                 }
-                temp = 0.01 * To16Convert10(revdString.Substring(8, 4));
-                SHG_set = temp;
+                SHG_set = 0.01 * To16Convert10(revdString.Substring(8, 4));
                 Thread.Sleep(10);
                 //读取THG设置温度
                 str = "010001310033" + "\r";
@@ -586,11 +573,10 @@ namespace DX_LASER
                     isRead = false;
                     return false;
                 }
-                temp = 0.01 * To16Convert10(revdString.Substring(8, 4));
-                THG_set = temp;
+                THG_set = 0.01 * To16Convert10(revdString.Substring(8, 4));
                 //输出
                 label_SHG.Text = SHG_actually.ToString("f2");
-                label_THG.Text = (THG_actually).ToString("f2");
+                label_THG.Text = THG_actually.ToString("f2");
                 numericUpDown_SHG.Value = (decimal)SHG_set;
                 numericUpDown_THG.Value = (decimal)THG_set;
                 // Returns true only when both SHG and THG are within ±0.5 °C of their set points.
@@ -1130,13 +1116,11 @@ namespace DX_LASER
         }
         private void LDD_Down_Wait()
         {
-            int i = 0;
             // The loop polls every 0.5 s and exits only once a reading is below 0.1 A or a read
             // fails.
             while (0.1 <= DX_ReadLDD())
             {
                 Thread.Sleep(500);
-                i++;
             }
         }
         private void button_power_Click(object sender, EventArgs e)

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
-using FENRARIA;
 using System.Resources;
 using System.IO.Ports;
 using System.Globalization;
@@ -208,17 +207,8 @@ namespace FENRARIA
         /// </summary>
         private static int To16Convert10(string str)
         {
-            int result = 0;
-            try
-            {
-                str = str.Trim().Replace(" ", "");
-                result = int.Parse(str, NumberStyles.AllowHexSpecifier);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-            return result;
+            str = str.Trim().Replace(" ", "");
+            return int.Parse(str, NumberStyles.AllowHexSpecifier);
         }
 
         /// <summary>
@@ -488,8 +478,6 @@ namespace FENRARIA
             }
 
             string hexStr = "";
-            string outStr = "";
-            byte[] strData = new byte[50];
 
             try
             {
@@ -1428,7 +1416,7 @@ namespace FENRARIA
 
                                 serialPort1.Write(data, 0, 7);
                                 Thread.Sleep(380);
-                                int da = serialPort1.Read(rev_data, 0, 13);
+                                serialPort1.Read(rev_data, 0, 13);
                                 if (rev_data[1] != command | rev_data[2] != 0x38 | rev_data[12] != '#')
                                 {
                                     isRead = false;
@@ -2211,9 +2199,7 @@ namespace FENRARIA
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            bool t = SOLMEREX_Read(0x49, 0x42);
-
-            if (!t)
+            if (!SOLMEREX_Read(0x49, 0x42))
                 richTextBox_state.Text = rm.GetString("String113", System.Threading.Thread.CurrentThread.CurrentUICulture);
 
             if (!SOLMEREX_Read(0x47, 0x4D))
@@ -2429,13 +2415,11 @@ namespace FENRARIA
         /// </summary>
         private void LDD_Down_Wait()
         {
-            int k = 0;
             do
             {
                 if (!SOLMEREX_Read(0x47, 0x41))
                     break;
                 Thread.Sleep(100);
-                k++;
             }
             while (0.1 <= Convert.ToDouble(label_actually_current.Text));
         }
