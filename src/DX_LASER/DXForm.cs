@@ -1170,7 +1170,7 @@ namespace DX_LASER
             }
         }
 
-        private void DownloadWait()
+        private void RestartWait()
         {
             // Fixed 10 s pause; it ends regardless of the controller's state.
             Thread.Sleep(10000);
@@ -1187,7 +1187,7 @@ namespace DX_LASER
             else
             {
                 timer1.Stop();
-                ThreadStart threadStart = new ThreadStart(DownloadWait);
+                ThreadStart threadStart = new ThreadStart(RestartWait);
                 Thread t = new Thread(threadStart);
                 t.IsBackground = true;
                 t.Start();

@@ -39,8 +39,8 @@ namespace FENRARIA
             // the no-port message.
             try
             {
-                string[] ArryPort = SerialPort.GetPortNames();
-                comboBox_com.Items.AddRange(ArryPort);
+                string[] ports = SerialPort.GetPortNames();
+                comboBox_com.Items.AddRange(ports);
                 comboBox_com.SelectedItem = comboBox_com.Items[0];
             }
             catch (Exception)
@@ -455,7 +455,7 @@ namespace FENRARIA
         /// parameter read runs.
         /// </summary>
         public bool isG9Read = false;
-        public int isG9count = 0;
+        public int g9ReadCount = 0;
 
         /// <summary>
         /// Counts timer ticks between day-key checks.
@@ -1790,22 +1790,22 @@ namespace FENRARIA
         /// address is 0x488 + 2 × index. It returns -1 on a bad reply or an error. It does not
         /// clear the input buffer first, unlike the other reads.
         /// </summary>
-        public int SOLMEREX_ReadWave(int num)
+        public int SOLMEREX_ReadWave(int index)
         {
             byte[] data = new byte[9];
             byte[] rev_data = new byte[9];
             data[0] = (byte)'@';
 
             int wave_value = 0;
-            int pluse = 0x488 + num * 0x02;
+            int address = 0x488 + index * 0x02;
 
             try
             {
                 data[1] = (byte)'G';
                 data[2] = (byte)'7';
                 data[3] = 0x02;
-                data[4] = (byte)((pluse & 0xff00) >> 8);
-                data[5] = (byte)(pluse & 0x00ff);
+                data[4] = (byte)((address & 0xff00) >> 8);
+                data[5] = (byte)(address & 0x00ff);
                 data[6] = (byte)(((data[1] ^ data[2] ^ data[3] ^ data[4] ^ data[5]) & 0xF0) >> 4);
                 data[7] = (byte)((data[1] ^ data[2] ^ data[3] ^ data[4] ^ data[5]) & 0x0F);
                 data[8] = (byte)'#';
@@ -2023,8 +2023,8 @@ namespace FENRARIA
             try
             {
                 comboBox_com.Items.Clear();
-                string[] ArryPort = SerialPort.GetPortNames();
-                comboBox_com.Items.AddRange(ArryPort);
+                string[] ports = SerialPort.GetPortNames();
+                comboBox_com.Items.AddRange(ports);
                 comboBox_com.SelectedItem = comboBox_com.Items[0];
             }
             catch (Exception)
@@ -2058,7 +2058,7 @@ namespace FENRARIA
 
                     button_opencom.Text = rm.GetString("String4", System.Threading.Thread.CurrentThread.CurrentUICulture);
                     button_opencom.BackColor = Color.FromArgb(100, 0, 255, 0);
-                    isG9count = 0;
+                    g9ReadCount = 0;
 
                     //第一次通讯发送读取所有参数
                     SOLMEREX_ReadInfo();
@@ -2223,11 +2223,11 @@ namespace FENRARIA
             {
                 if (isG9Read)
                 {
-                    isG9count++;
+                    g9ReadCount++;
                     // Fires only on the tenth poll after the flag was set, which is about 30 s.
-                    // The counter is not reset here, so another countdown needs isG9count cleared,
-                    // which happens when the port opens and after a restart.
-                    if (isG9count == 10)
+                    // The counter is not reset here, so another countdown needs g9ReadCount
+                    // cleared, which happens when the port opens and after a restart.
+                    if (g9ReadCount == 10)
                     {
                         SOLMEREX_Read(0x47, 0x4C);
                         isG9Read = false;
@@ -2465,8 +2465,8 @@ namespace FENRARIA
                 button_power.Enabled = false;
 
 
-                LDDFormDown LDDD = new LDDFormDown();
-                LDDD.Show();
+                LDDFormDown lddFormDown = new LDDFormDown();
+                lddFormDown.Show();
 
                 var uiCulture = Thread.CurrentThread.CurrentUICulture;
                 // The worker copies the UI culture so that resource strings and the parsing of
@@ -2481,12 +2481,12 @@ namespace FENRARIA
                 Thread childThread = new Thread(childref);
                 childThread.IsBackground = true;
                 childThread.Start();
-                // Join blocks the UI thread until the current drops, so LDDD is shown but not
-                // repainted during the wait.
+                // Join blocks the UI thread until the current drops, so lddFormDown is shown but
+                // not repainted during the wait.
                 childThread.Join();
 
 
-                LDDD.Close();
+                lddFormDown.Close();
 
                 if (!SOLMEREX_Set((int)Command.Enable_Shutter, OFF))
                     return;
@@ -2505,7 +2505,7 @@ namespace FENRARIA
         /// <summary>
         /// Fixed 10 s wait that gives the device time to restart before it is polled again.
         /// </summary>
-        private void DownloadWait()
+        private void RestartWait()
         {
             Thread.Sleep(10000);
         }
@@ -2524,23 +2524,23 @@ namespace FENRARIA
             else
             {
                 timer1.Stop();
-                FormRestart FR = new FormRestart();
-                FR.Show();
+                FormRestart formRestart = new FormRestart();
+                formRestart.Show();
 
-                ThreadStart childref = new ThreadStart(DownloadWait);
+                ThreadStart childref = new ThreadStart(RestartWait);
                 Thread childThread = new Thread(childref);
                 childThread.IsBackground = true;
                 childThread.Start();
                 childThread.Join();
 
-                FR.Visible = false;
+                formRestart.Visible = false;
 
                 button_power.Text = rm.GetString("String16", System.Threading.Thread.CurrentThread.CurrentUICulture);
                 button_power.BackColor = System.Drawing.Color.LightGreen;
 
                 isLDD_On = false;
                 isShutter_On = false;
-                isG9count = 0;
+                g9ReadCount = 0;
                 SOLMEREX_Read(0x47, 0x4B);
 
                 timer1.Start();

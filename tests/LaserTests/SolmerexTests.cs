@@ -190,7 +190,7 @@ namespace LaserTests
             Click(form, "button_emergencystop_Click");
             Click(form, "timer1_Tick");
             Assert.True(form.isG9Read);
-            form.isG9count = 9;
+            form.g9ReadCount = 9;
             Quiet(form, () => Get<NumericUpDown>(form, "numericUpDown_para_current").Value = 0);
             Click(form, "timer1_Tick");
             Assert.Equal(1000m, Value(form, "numericUpDown_para_current"));
