@@ -8,7 +8,7 @@ using Xunit;
 
 namespace LaserTests
 {
-    /// <summary>DX_LASER jobs D1–D13 of JOBS.md, through DXForm against the stand-in.</summary>
+    /// <summary>Each job of DXForm, through the form against the stand-in.</summary>
     public class DxTests : FormTest
     {
         StandIn standIn;
@@ -52,7 +52,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D1_StartFillsThePortList()
+        public void StartFillsThePortList()
         {
             standIn = Own(new StandIn("dx"));
             var form = Own(new DXForm());
@@ -63,7 +63,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D2_DropDownRefreshesThePortList()
+        public void DropDownRefreshesThePortList()
         {
             var form = Own(new DXForm());
             standIn = Own(new StandIn("dx"));
@@ -74,7 +74,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D3_OpenReadsTheControllerAndCloseStopsPolling()
+        public void OpenReadsTheControllerAndCloseStopsPolling()
         {
             var form = Open();
             Assert.Equal("关闭串口", Text(form, "button_opencom"));
@@ -105,7 +105,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D4_PollingShowsTheControllerState()
+        public void PollingShowsTheControllerState()
         {
             var form = Open();
             Assert.True(form.DX_Set((int)DXForm.Command.Set_Current, 250));
@@ -124,7 +124,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D5_TemperatureSetPointsReachTheController()
+        public void TemperatureSetPointsReachTheController()
         {
             var form = Open();
             Change(form, "numericUpDown_SHG", 36.5m);
@@ -137,7 +137,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D6_CurrentSetPointReachesTheController()
+        public void CurrentSetPointReachesTheController()
         {
             var form = Open();
             Change(form, "numericUpDown_set_current", 5.5m);
@@ -145,7 +145,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D7_PrfSourceAndValue()
+        public void PrfSourceAndValue()
         {
             var form = Open();
             Assert.Equal("EXT", ToggleAndReadBack(form, "button_PRF", "button_PRF_Click", DXForm.Command.PRF_Source));
@@ -158,7 +158,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D8_PecSourceAndLevel()
+        public void PecSourceAndLevel()
         {
             var form = Open();
             Click(form, "button_PEC_Click");
@@ -174,7 +174,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D9_GateSource()
+        public void GateSource()
         {
             var form = Open();
             Assert.Equal("EXT", ToggleAndReadBack(form, "button_Gate", "button_Gate_Click", DXForm.Command.Gate_Source));
@@ -183,7 +183,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D10_FirstPulseKillAndPulseTrack()
+        public void FirstPulseKillAndPulseTrack()
         {
             var form = Open();
             Assert.Equal("ON", ToggleAndReadBack(form, "button_PluseKill_FPK", "button_PluseKill_FPK_Click", DXForm.Command.FPK_Enable));
@@ -191,7 +191,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D11_PowerOnThenOffWaitsForTheCurrent()
+        public void PowerOnThenOffWaitsForTheCurrent()
         {
             var form = Open();
             Change(form, "numericUpDown_set_current", 8m);
@@ -214,7 +214,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D12_EmergencyStopSwitchesShutterAndDiodeOff()
+        public void EmergencyStopSwitchesShutterAndDiodeOff()
         {
             var form = Open();
             Click(form, "button_power_Click");
@@ -235,7 +235,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void D13_RestartWaitsTenSecondsThenPollsAgain()
+        public void RestartWaitsTenSecondsThenPollsAgain()
         {
             var form = Open();
             Click(form, "button_power_Click");

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace LaserTests
 {
-    /// <summary>FENRARIA jobs F1–F18 of JOBS.md, through SOLMEREXForm against the stand-in.</summary>
+    /// <summary>Each job of SOLMEREXForm, through the form against the stand-in.</summary>
     public class SolmerexTests : FormTest
     {
         StandIn standIn;
@@ -103,7 +103,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F1_StartShowsCaptionsPortsAndLayout()
+        public void StartShowsCaptionsPortsAndLayout()
         {
             standIn = Own(new StandIn("v2"));
             var form = Create();
@@ -127,7 +127,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F2_LanguageSwitchesWhileThePortIsClosed()
+        public void LanguageSwitchesWhileThePortIsClosed()
         {
             var form = Create();
             Click(form, "radioButton_en_Click");
@@ -142,7 +142,7 @@ namespace LaserTests
         [Theory]
         [InlineData("v1", 1)]
         [InlineData("v2", 2)]
-        public void F3_OpenReadsTheDeviceAndDetectsTheVersion(string mode, int version)
+        public void OpenReadsTheDeviceAndDetectsTheVersion(string mode, int version)
         {
             var form = Open(mode);
             Assert.Equal(version, form.nVer);
@@ -172,7 +172,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F4_PollingShowsMeasurementsFaultsAndRereadsParameters()
+        public void PollingShowsMeasurementsFaultsAndRereadsParameters()
         {
             var form = Open("v2", "--faults=01,04,00,04");
             Change(form, "numericUpDown_Set_Current", 3m);
@@ -198,7 +198,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F5_TemperatureSetPointsReachTheDevice()
+        public void TemperatureSetPointsReachTheDevice()
         {
             var form = Open("v1");
             Change(form, "numericUpDown_C1", 27.5m);
@@ -210,7 +210,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F6_CurrentSetPointOnChangeAndEnterAndMaximum()
+        public void CurrentSetPointOnChangeAndEnterAndMaximum()
         {
             var form = Open("v1");
             Change(form, "numericUpDown_Set_Current", 5.5m);
@@ -225,7 +225,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F7_PrfIsSentOnEnterAndReadBack()
+        public void PrfIsSentOnEnterAndReadBack()
         {
             var form = Open("v2");
             Assert.Equal(60m, SendPrf(form, 60));
@@ -233,7 +233,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F8_TogglesReachTheDevice()
+        public void TogglesReachTheDevice()
         {
             var form = Open("v2");
             Assert.Equal("外部", ToggleAndReadBack(form, "button_Gate", "button_Gate_Click", 0x42));
@@ -246,7 +246,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F8_AlignmentModeOnVersion1()
+        public void AlignmentModeOnVersion1()
         {
             var form = Open("v1");
             Assert.Equal("开", ToggleAndReadBack(form, "button_Alignment_Mode", "button_Alignment_Mode_Click", 0x41));
@@ -254,7 +254,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F9_PowerOnPowerOffAndEmergencyStop()
+        public void PowerOnPowerOffAndEmergencyStop()
         {
             var form = Open("v2");
             Change(form, "numericUpDown_Set_Current", 3m);
@@ -306,7 +306,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F10_RestartShowsFormRestartForTheWait()
+        public void RestartShowsFormRestartForTheWait()
         {
             var form = Open("v2");
             Click(form, "button_power_Click");
@@ -326,7 +326,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F11_LockMenuRefusesWrongKeysAndLocksAgain()
+        public void LockMenuRefusesWrongKeysAndLocksAgain()
         {
             var form = Create();
             var key = Get<ToolStripTextBox>(form, "输入密钥ToolStripMenuItem");
@@ -349,7 +349,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F12_AutoStartAndChannelEnables()
+        public void AutoStartAndChannelEnables()
         {
             var form = Unlocked();
             Assert.True(Visible(form, "button_AutoStart"));
@@ -374,7 +374,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F13_MotorStepsAndMotorSwitch()
+        public void MotorStepsAndMotorSwitch()
         {
             var form = Unlocked();
             foreach (string handler in new[] { "button_X_Left_Click", "button_X_Right_Click", "button_Y_Left_Click", "button_Y_Right_Click" })
@@ -388,7 +388,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F14_WaveOutputAndChannelValues()
+        public void WaveOutputAndChannelValues()
         {
             var form = Unlocked();
             Get<RichTextBox>(form, "richTextBox_state").Text = "";
@@ -408,7 +408,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F15_OpticalPowerSwitchZeroAndCalibration()
+        public void OpticalPowerSwitchZeroAndCalibration()
         {
             var form = Unlocked();
             Assert.Equal("开", ToggleAndReadBack(form, "button_power_switch", "button_power_switch_Click", 0x4B));
@@ -420,7 +420,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F16_ParametersPrfLimitsAndTimes()
+        public void ParametersPrfLimitsAndTimes()
         {
             var form = Unlocked();
             var values = new[] { ("numericUpDown_para_current", 1500m), ("numericUpDown_para_C1", 2500m), ("numericUpDown_para_C2", 2600m),
@@ -441,7 +441,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F17_QSwitchQSwitchKeepAndQSwitchButton()
+        public void QSwitchQSwitchKeepAndQSwitchButton()
         {
             var form = Open("v2");
             Assert.Equal("开", ToggleAndReadBack(form, "button_Q_Switch", "button_Q_Switch_Click", 0x4C));
@@ -459,7 +459,7 @@ namespace LaserTests
         }
 
         [Fact]
-        public void F18_MinimizingStopsPollingAndRestoringResumes()
+        public void MinimizingStopsPollingAndRestoringResumes()
         {
             shown = false; // without a window manager under Xvfb, a shown window cannot be minimized
             var form = Open("v2");
