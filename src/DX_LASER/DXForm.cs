@@ -161,7 +161,7 @@ namespace DX_LASER
                 // found.
                 comboBox_com.SelectedItem = comboBox_com.Items[0];
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 MessageBox.Show("搜索不到串口");
                 richTextBox1.Text = "搜索不到串口";
@@ -271,7 +271,7 @@ namespace DX_LASER
 
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 switch (command)
                 {
@@ -481,7 +481,7 @@ namespace DX_LASER
 
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 switch (command)
                 {
@@ -593,7 +593,7 @@ namespace DX_LASER
                 }
 
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 isRead = false;
                 return false;
@@ -639,7 +639,7 @@ namespace DX_LASER
                 if (!InvokeRequired)
                     label_actually_current.Text = cur.ToString("f2");
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 return -1;
             }
@@ -690,7 +690,7 @@ namespace DX_LASER
                     return false;
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 timer1.Start();
                 return false;
@@ -765,7 +765,7 @@ namespace DX_LASER
                 if (command == (int)Command.Enable_LDD & value == OFF)
                     Thread.Sleep(1300);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 timer1.Start();
                 return false;
@@ -812,7 +812,7 @@ namespace DX_LASER
                 }
 
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 timer1.Start();
                 return false;
@@ -834,7 +834,7 @@ namespace DX_LASER
                 // When no ports exist this throws, and the list is simply left empty.
                 comboBox_com.SelectedItem = comboBox_com.Items[0];
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
             }
 
@@ -919,7 +919,7 @@ namespace DX_LASER
                     timer1.Stop();
                     serialPort1.Close();
                 }
-                catch (System.Exception ex)
+                catch (System.Exception)
                 {
                 }
                 button_opencom.BackColor = Color.FromArgb(0, 255, 255, 255);

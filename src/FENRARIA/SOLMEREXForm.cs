@@ -635,9 +635,6 @@ namespace FENRARIA
             string rv;
 
 
-            string ch = "_";
-
-
             // Every buffer gets '@' and '#' up front because only one of the four is filled and
             // sent.
             data[0] =(byte)'@';
