@@ -379,7 +379,7 @@ namespace DX_LASER
                         // PRF is six hex digits (three bytes) in whole Hz. Example: "002710" is
                         // 10000 Hz.
                         int prf = To16Convert10(revdString.Substring(8, 6));
-                        numericUpDown_PRF.Value = (decimal)prf;
+                        numericUpDown_PRF.Value = prf;
                     }
                     break;
                 case (int)Command.PEC_Source://读取PEC模式

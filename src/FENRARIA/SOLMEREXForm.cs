@@ -1071,7 +1071,7 @@ namespace FENRARIA
                 data[1] = (byte)command;
                 // Maps the group letter to a digit. 'A' (0x41) gives '1' (0x31), and 'E' gives
                 // '5'. Groups 0x4B to 0x4D replace this byte below.
-                data[2] = (byte)(0x31 + group - (int)'A');
+                data[2] = (byte)(0x31 + group - 'A');
                 data[3] = 0x00;
                 data[4] = (byte)(((data[1] ^ data[2] ^ data[3]) & 0xF0) >> 4);
                 data[5] = (byte)((data[1] ^ data[2] ^ data[3]) & 0x0F);
@@ -1101,7 +1101,7 @@ namespace FENRARIA
                             {
                                 // The checks cover the echoed command, the echoed group digit, and
                                 // the terminator at the last index for this version.
-                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - (int)'A' | rev_data[17] != '#')
+                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[17] != '#')
                                 {
                                     isRead = false;
                                     return false;
@@ -1149,7 +1149,7 @@ namespace FENRARIA
                             // 15, so the terminator moves to index 18.
                             if (nVer == 2)
                             {
-                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - (int)'A' | rev_data[18] != '#')
+                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[18] != '#')
                                 {
                                     isRead = false;
                                     return false;
@@ -1201,7 +1201,7 @@ namespace FENRARIA
                             serialPort1.Read(rev_data, 0, 23);
                             if (nVer == 1)
                             {
-                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - (byte)'A' | rev_data[14] != '#')
+                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[14] != '#')
                                 {
                                     isRead = false;
                                     return false;
@@ -1217,7 +1217,7 @@ namespace FENRARIA
 
                             if (nVer == 2)
                             {
-                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - (byte)'A' | rev_data[22] != '#')
+                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[22] != '#')
                                 {
                                     isRead = false;
                                     return false;
@@ -1247,7 +1247,7 @@ namespace FENRARIA
                             serialPort1.Read(rev_data, 0, 17);
                             if (nVer == 1)
                             {
-                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - (byte)'A' | rev_data[16] != '#')
+                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[16] != '#')
                                 {
                                     isRead = false;
                                     return false;
@@ -1256,7 +1256,7 @@ namespace FENRARIA
 
                             if (nVer == 2)
                             {
-                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - (byte)'A' | rev_data[16] != '#')
+                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[16] != '#')
                                 {
                                     isRead = false;
                                     return false;
@@ -1274,7 +1274,7 @@ namespace FENRARIA
                             serialPort1.Read(rev_data, 0, 31);
                             if (nVer == 1)
                             {
-                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - (byte)'A' | rev_data[26] != '#')
+                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[26] != '#')
                                 {
                                     isRead = false;
                                     return false;
@@ -1312,7 +1312,7 @@ namespace FENRARIA
 
                             if (nVer == 2)
                             {
-                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - (byte)'A' | rev_data[30] != '#')
+                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[30] != '#')
                                 {
                                     isRead = false;
                                     return false;
@@ -1379,7 +1379,7 @@ namespace FENRARIA
                             serialPort1.Read(rev_data, 0, 13);
                             if (nVer == 1)
                             {
-                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - (byte)'A' | rev_data[12] != '#')
+                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[12] != '#')
                                 {
                                     isRead = false;
                                     return false;
@@ -1388,7 +1388,7 @@ namespace FENRARIA
 
                             if (nVer == 2)
                             {
-                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - (byte)'A' | rev_data[12] != '#')
+                                if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[12] != '#')
                                 {
                                     isRead = false;
                                     return false;
@@ -1507,7 +1507,7 @@ namespace FENRARIA
                         serialPort1.Write(data, 0, 7);
                         Thread.Sleep(180);
                         serialPort1.Read(rev_data, 0, 16);
-                        if (rev_data[1] != command | rev_data[2] != 0x31 + group - (int)'A' | rev_data[15] != '#')
+                        if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[15] != '#')
                         {
                             isRead = false;
                             return false;
@@ -1622,7 +1622,7 @@ namespace FENRARIA
 
                         if (nVer == 1)
                         {
-                            if (rev_data[1] != command | rev_data[2] != 0x31 + group - (int)'A' | rev_data[24] != '#')
+                            if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[24] != '#')
                             {
                                 isRead = false;
                                 return false;
@@ -1671,7 +1671,7 @@ namespace FENRARIA
                         }
                         else if (nVer == 2)
                         {
-                            if (rev_data[1] != command | rev_data[2] != 0x31 + group - (int)'A' | rev_data[28] != '#')
+                            if (rev_data[1] != command | rev_data[2] != 0x31 + group - 'A' | rev_data[28] != '#')
                             {
                                 isRead = false;
                                 return false;
@@ -1850,7 +1850,7 @@ namespace FENRARIA
             data[0] = (byte)'@';
             data[1] = (byte)'V';
             data[2] = (byte)'1';
-            data[3] = (byte)0x00;
+            data[3] = 0x00;
             data[4] = (byte)(((data[1] ^ data[2] ^ data[3]) & 0xF0) >> 4);
             data[5] = (byte)((data[1] ^ data[2] ^ data[3]) & 0x0F);
             data[6] = (byte)'#';
@@ -1863,7 +1863,7 @@ namespace FENRARIA
 
                 string data_str = Encoding.Default.GetString(rev_data, 0, k);
 
-                if (rev_data[0] == (byte)'%')
+                if (rev_data[0] == '%')
                 {
                     string modelstr = data_str.Substring(data_str.IndexOf("%B:") + 3, data_str.IndexOf("%C:") - data_str.IndexOf("%B:") - 3);
                     label_model.Text = modelstr;
@@ -1918,7 +1918,7 @@ namespace FENRARIA
                 data[0] = (byte)'@';
                 data[1] = (byte)'Q';
                 data[2] = (byte)'3';
-                data[3] = (byte)0x00;
+                data[3] = 0x00;
                 data[4] = (byte)(((data[1] ^ data[2] ^ data[3]) & 0xF0) >> 4);
                 data[5] = (byte)((data[1] ^ data[2] ^ data[3]) & 0x0F);
                 data[6] = (byte)'#';
@@ -1927,7 +1927,7 @@ namespace FENRARIA
 
                 Thread.Sleep(80);
                 serialPort1.Read(rev_data, 0, 19);
-                if (rev_data[2] != 0x33 | rev_data[18] != (byte)'#')
+                if (rev_data[2] != 0x33 | rev_data[18] != '#')
                 {
                     isRead = false;
                     return -1;
@@ -1976,7 +1976,7 @@ namespace FENRARIA
                 data[0] = (byte)'@';
                 data[1] = (byte)'Q';
                 data[2] = (byte)'2';
-                data[3] = (byte)0x0C;
+                data[3] = 0x0C;
                 data[4] = timebyte[0];
                 data[5] = timebyte[1];
                 data[6] = timebyte[2];
