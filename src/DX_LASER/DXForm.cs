@@ -723,7 +723,7 @@ namespace DX_LASER
                 // bits above 0xFFFFFF are dropped. The commands listed next send two bytes, so
                 // bits above 0xFFFF are dropped. All others send one byte. Example: PRF 10000 =
                 // 0x002710, sum 3 + 0x21 + 0x00 + 0x27 + 0x10 = 0x5B, giving
-                // "000300210027100005B\r".
+                // "00030021002710005B\r".
                 if (command == (int)Command.Pulse_Repetition_Frequency | command == (int)Command.Duty_Control_Width)
                 {
                     str = "000300" + command.ToString("X2");
@@ -793,7 +793,7 @@ namespace DX_LASER
             try
             {
                 // Frame with no data: length "00", and the checksum is just the command. Example:
-                // System_Reset gives "0000000700 07"-style text, that is "00000007" + "0007" + CR.
+                // System_Reset gives "000000070007\r".
                 str = "000000" + command.ToString("X2");
 
                 sum = command;
